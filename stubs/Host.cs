@@ -8,7 +8,7 @@ using System.Reflection;
 namespace UnityEngine {
 	public static class Host {
 		public static List<GameObject> objects = new List<GameObject>();
-		public static int ms;
+		static int ms;
 		static HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 		static List<Timer> timers = new List<Timer>();
 		class Timer {
@@ -72,8 +72,11 @@ namespace UnityEngine {
 		static List<MonoBehaviour> scripts() {
 			List<MonoBehaviour> list = new List<MonoBehaviour>();
 			foreach (GameObject go in objects.ToArray()) {
+				if (!go.activeSelf) {
+					continue;
+				}
 				foreach (Component c in go.components) {
-					if (go.activeSelf && c is MonoBehaviour b && b.enabled) {
+					if (c is MonoBehaviour b && b.enabled) {
 						list.Add(b);
 					}
 				}
