@@ -28,9 +28,9 @@ public class buriningbody : MonoBehaviour {
 		}
 	}
 	void OnTriggerEnter(Collider other){
-		// Every torch hit, including the killing one, shows burned and destroys the torch's
-		// collider.
-		if (other.tag == "obor") {
+		// Every torch hit while alive, including the killing one, shows burned and destroys
+		// the torch's collider.
+		if (other.tag == "obor" && hp > 0) {
 			hp--;
 			if(hp <= 0){
 				anim.SetTrigger("death");

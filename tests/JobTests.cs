@@ -157,7 +157,7 @@ public class JobTests {
 		Assert.True(body.burned.activeSelf);
 		Assert.Null(torch.gameObject.GetComponent<Collider>());
 		Assert.Equal(x, walker.transform.position.x);
-		for (int i = 0; i < 7; i++) {
+		for (int i = 0; i < 8; i++) {
 			body.gameObject.SendMessage("OnTriggerEnter", contact("obor"));
 		}
 		Assert.Equal(1, count("Animator: trigger death"));
