@@ -10,12 +10,12 @@ public class AirPushAdHelper
     /// <summary>
     /// The bools go across as fixed strings: "EnableSDK"/"DisableSDK" and "Yes"/"No".
     /// </summary>
-    public void SetConfig(string m_AppId, string m_ApiKey, string m_PlacementId, bool m_SDKStatus, bool m_Caching)
+    public void SetConfig(string appId, string apiKey, string placementId, bool sdkStatus, bool caching)
     {
-        SetAppId(m_AppId);
-        SetApiKey(m_ApiKey);
-        SetPlacementId(m_PlacementId);
-        if (m_SDKStatus == true)
+        SetAppId(appId);
+        SetApiKey(apiKey);
+        SetPlacementId(placementId);
+        if (sdkStatus == true)
         {
             SetSDKStatus("EnableSDK");
         }
@@ -24,7 +24,7 @@ public class AirPushAdHelper
             SetSDKStatus("DisableSDK");
         }
 
-        if (m_Caching == true)
+        if (caching == true)
         {
             SetCaching("Yes");
         }
@@ -44,9 +44,9 @@ public class AirPushAdHelper
         setApiKey(apiKey);
     }
 
-    public void SetSDKStatus(string testMode)
+    public void SetSDKStatus(string sdkStatus)
     {
-        setSDKStatus(testMode);
+        setSDKStatus(sdkStatus);
     }
 
     public void SetPlacementId(string pid)
@@ -56,7 +56,7 @@ public class AirPushAdHelper
 
     public void SetCaching(string caching)
     {
-        EnableCaching(caching);
+        setCaching(caching);
     }
 
     public void Start360Ad()
@@ -93,8 +93,8 @@ public class AirPushAdHelper
         if (javaObj == null)
         {
             AndroidJavaClass cls = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject obj = cls.GetStatic<AndroidJavaObject>("currentActivity");
-            javaObj = new AndroidJavaObject("com.airpush.unity.UnityHelper",obj);
+            AndroidJavaObject activity = cls.GetStatic<AndroidJavaObject>("currentActivity");
+            javaObj = new AndroidJavaObject("com.airpush.unity.UnityHelper",activity);
 
 
         }
@@ -102,24 +102,24 @@ public class AirPushAdHelper
         return javaObj;
     }
 
-    private void setAppId(string appid)
+    private void setAppId(string appId)
     {
-        GetJavaObject().Call("setAppId", appid);
+        GetJavaObject().Call("setAppId", appId);
     }
 
-    private void setApiKey(string appKey)
+    private void setApiKey(string apiKey)
     {
-        GetJavaObject().Call("setApiKey", appKey);
+        GetJavaObject().Call("setApiKey", apiKey);
     }
 
-    private void EnableCaching(string cachEnabler)
+    private void setCaching(string caching)
     {
-        GetJavaObject().Call("setCaching", cachEnabler);
+        GetJavaObject().Call("setCaching", caching);
     }
 
-    private void setSDKStatus(string testMode)
+    private void setSDKStatus(string sdkStatus)
     {
-        GetJavaObject().Call("setSDKStatus", testMode);
+        GetJavaObject().Call("setSDKStatus", sdkStatus);
     }
 
     private void setPlacementId(string pid)

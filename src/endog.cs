@@ -17,13 +17,13 @@ public class endog : MonoBehaviour {
 		ads.ads1 ();
 	}
 	public static int jumlahendog(){
-		int temp = 0;
+		int jumlah = 0;
 		for (int i = 0; i < 30; i++) {
 			if(PlayerPrefs.GetInt ("isistatus"+i) >0){
-				temp++;
+				jumlah++;
 			}
 		}
-		return temp;
+		return jumlah;
 	}
 	public static void init(){
 		// A first run is detected by key 0 alone. All 30 keys are written, with 0 to 2 preset to
