@@ -9,10 +9,10 @@ using Xunit;
 // The stand-in's state is static: one test at a time, each on a new scene.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests {
+public class ScriptTests {
 	const string helper = "Java: com.airpush.unity.UnityHelper.";
 
-	public JobTests() {
+	public ScriptTests() {
 		Host.Reset();
 		Debug.lines.Clear();
 		PlayerPrefs.DeleteAll();
@@ -56,7 +56,6 @@ public class JobTests {
 		return shown;
 	}
 
-	// Job 1
 	[Fact]
 	public void airpush_is_set_up_just_after_start() {
 		CallAirpush airpush = new GameObject().AddComponent<CallAirpush>();
@@ -70,7 +69,6 @@ public class JobTests {
 			helper + "setSDKStatus(EnableSDK)", helper + "setCaching(No)", helper + "airSmartWallAd()", helper + "InlineAd()" }, Debug.lines);
 	}
 
-	// Job 2
 	[Fact]
 	public void airpush_requests_reach_one_java_helper() {
 		AirPushAdHelper air = new AirPushAdHelper();
@@ -85,7 +83,6 @@ public class JobTests {
 			helper + "stop360Ad()", helper + "InlineAd()", helper + "airSmartWallAd()", helper + "airShowCachedAd()" }, Debug.lines.GetRange(4, 7));
 	}
 
-	// Job 3
 	[Fact]
 	public void airpush_events_are_logged() {
 		GameObject menu = new GameObject();
@@ -97,7 +94,6 @@ public class JobTests {
 		Assert.Equal(Array.ConvertAll(events, e => "Publisher Call back called:" + e + "!"), Debug.lines);
 	}
 
-	// Job 4
 	[Fact]
 	public void ads_start_once_and_show_one_ad_on_demand() {
 		new GameObject().AddComponent<ads>();
@@ -138,7 +134,6 @@ public class JobTests {
 		return body;
 	}
 
-	// Job 5
 	[Fact]
 	public void torches_burn_the_ghost_to_death() {
 		Advertisement.isInitialized = true;
@@ -173,7 +168,6 @@ public class JobTests {
 		Assert.Equal(x, walker.transform.position.x);
 	}
 
-	// Job 6
 	[Fact]
 	public void ghost_walks_stops_when_hurt_and_for_good_when_dead() {
 		ghost(out jalanAI walker);
@@ -190,7 +184,6 @@ public class JobTests {
 		Assert.Equal(2, walker.transform.position.x, 3);
 	}
 
-	// Job 7
 	[Fact]
 	public void car_light_toggles_with_q_or_with_t_on_an_interior_light() {
 		GameObject car = new GameObject();
@@ -222,7 +215,6 @@ public class JobTests {
 		return trigger;
 	}
 
-	// Job 8
 	[Fact]
 	public void player_is_scared_then_goes_to_the_next_level() {
 		cicha trigger = scare(true);
@@ -248,7 +240,6 @@ public class JobTests {
 		Assert.Equal(new[] { "Application: level 1 loaded" }, Debug.lines.FindAll(l => l.StartsWith("Application")));
 	}
 
-	// Job 9
 	[Fact]
 	public void dialog_shows_random_lines_and_an_ad_every_fourth() {
 		dialog talk = new GameObject().AddComponent<dialog>();
@@ -270,7 +261,6 @@ public class JobTests {
 		Assert.Equal(3, seen.Count);
 	}
 
-	// Job 10
 	[Fact]
 	public void egg_count_is_shown_at_start() {
 		PlayerPrefs.SetInt("isistatus4", 1);
@@ -282,7 +272,6 @@ public class JobTests {
 		Assert.Equal("2/30", total.totalendog.text);
 	}
 
-	// Job 11
 	[Fact]
 	public void found_eggs_leave_the_stage() {
 		PlayerPrefs.SetInt("isistatus7", 1);
@@ -294,7 +283,6 @@ public class JobTests {
 		Assert.Contains(hiding.gameObject, Host.objects);
 	}
 
-	// Job 12
 	[Fact]
 	public void egg_collection_screen() {
 		endog screen = new GameObject().AddComponent<endog>();
@@ -337,7 +325,6 @@ public class JobTests {
 		Assert.False(PlayerPrefs.HasKey("isistatus1"));
 	}
 
-	// Job 13
 	[Fact]
 	public void chat_screen_shows_one_background_and_one_man() {
 		gamescript chat = new GameObject().AddComponent<gamescript>();
@@ -386,7 +373,6 @@ public class JobTests {
 		return hunt;
 	}
 
-	// Job 14
 	[Fact]
 	public void phone_hunt_stage() {
 		triggersmartphonebehavior hunt = player(3);
